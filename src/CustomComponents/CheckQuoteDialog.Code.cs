@@ -115,9 +115,13 @@ namespace CustomComponents
 			this.originalQuote_txtBx.SelectedText = theQuote;
 			System.Drawing.Font boldFont = new System.Drawing.Font(
 				this.originalQuote_txtBx.Font.Name, this.originalQuote_txtBx.Font.SizeInPoints, System.Drawing.FontStyle.Bold);
+			// The cite is inserted first and then formatted as a selection: formatting set on an
+			// empty selection does not reach inserted text everywhere (Mono's box ignores it).
+			int citeStart = this.originalQuote_txtBx.TextLength;
+			this.originalQuote_txtBx.SelectedText = theCite;
+			this.originalQuote_txtBx.Select(citeStart, theCite.Length);
 			this.originalQuote_txtBx.SelectionFont = boldFont;
 			this.originalQuote_txtBx.SelectionColor = CheckQuoteDialog.RED;
-			this.originalQuote_txtBx.SelectedText = theCite;
 			this.originalQuote_txtBx.SelectionStart = this.originalQuote_txtBx.Text.Length;
 			this.originalQuote_txtBx.ScrollToCaret();
 		}

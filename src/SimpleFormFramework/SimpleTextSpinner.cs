@@ -48,7 +48,9 @@ namespace SimpleFormFramework
             // never closed.
             spinnerThread.IsBackground = true;
             spinnerThread.Start();
-            Application.DoEvents(); //so that when we close, there will be a spinner
+            // Waits until the window exists on its thread, so that a close or a second show that
+            // follows at once finds it.
+            while (currSpinner == null || !currSpinner.InvokeRequired) Thread.Sleep(1);
         }
 
         private static void showForm()

@@ -51,7 +51,7 @@ namespace SimpleFormFramework
                 // refreshed in place and the validation check and reminder are skipped.
                 if (bookmark.Name == "CITRUS_TOA")
                 {
-                    SimpleTextSpinner tmpSpinPosition = new CitrusFunctionality.SimpleTextSpinner();
+                    SimpleTextSpinner tmpSpinPosition = new SimpleTextSpinner();
                     tmpSpinPosition.findCenterForSts();
                     SimpleTextSpinner.showSimpleTextSpinner(SimpleTextSpinner.TextForLabel.UpdatingToa);
                                        
@@ -131,7 +131,7 @@ namespace SimpleFormFramework
 
                 toaPrefForm = null;
 
-                SimpleTextSpinner tmpSpinPosition = new CitrusFunctionality.SimpleTextSpinner();
+                SimpleTextSpinner tmpSpinPosition = new SimpleTextSpinner();
                 tmpSpinPosition.findCenterForSts();
                 SimpleTextSpinner.showSimpleTextSpinner(SimpleTextSpinner.TextForLabel.InsertingToa);                
                 System.Windows.Forms.Application.DoEvents();

@@ -44,6 +44,30 @@ namespace Microsoft.Office.Interop.Word
 
 
     /// <summary>
+    /// An open document.
+    /// </summary>
+    [Guid("0002096B-0000-0000-C000-000000000046"), TypeIdentifier, ComImport]
+    public interface Document
+    {
+        /// <summary>
+        /// Returns the object that represents the Word application.
+        /// </summary>
+        Microsoft.Office.Interop.Word.Application Application { [return: MarshalAs(UnmanagedType.Interface)] [DispId(1000)] get; }
+        /// <summary>
+        /// Returns the collection of the document's bookmarks.
+        /// </summary>
+        Bookmarks Bookmarks { [return: MarshalAs(UnmanagedType.Interface)] [DispId(4)] get; }
+    }
+
+    /// <summary>
+    /// The kind of item that Selection.GoTo moves to.
+    /// </summary>
+    public enum WdGoToItem
+    {
+        wdGoToBookmark = -1
+    }
+
+    /// <summary>
     /// Represents all the currently open documents.
     /// </summary>
     [TypeIdentifier, Guid("0002096C-0000-0000-C000-000000000046"), DefaultMember("Item"), ComImport]
@@ -142,6 +166,14 @@ namespace Microsoft.Office.Interop.Word
 namespace Microsoft.Office.Core
 {
     /// <summary>
+    /// The base of the Office core automation objects; this add-in calls none of its members.
+    /// </summary>
+    [Guid("000C0300-0000-0000-C000-000000000046"), TypeIdentifier, ComImport]
+    public interface _IMsoDispObj
+    {
+    }
+
+    /// <summary>
     /// A COM add-in loaded into the host application.
     /// </summary>
     [Guid("000C033A-0000-0000-C000-000000000046"), TypeIdentifier, DefaultMember("Description"), ComImport]
@@ -151,7 +183,7 @@ namespace Microsoft.Office.Core
         /// The COM add-in's exposed automation object. Get and set both marshal it as IDispatch
         /// through DispId 7.
         /// </summary>
-        object Object
+        dynamic Object
         {
             [return: MarshalAs(UnmanagedType.IDispatch)]
             [DispId(7)]

@@ -69,4 +69,14 @@ namespace Microsoft.Office.Interop.Word {
             [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object varg29,
             [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object varg30);
     }
+
+    /// <summary>
+    /// The word processor's application object. It adds nothing to _Application and shares its
+    /// GUID, as in the type library.
+    /// </summary>
+    [ComImport]
+    [Guid("00020970-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface Application : _Application {
+    }
 }
