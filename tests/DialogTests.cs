@@ -134,12 +134,14 @@ public class DialogTests
     }
 
     [Fact]
-    public void CheckQuote_CancelCloses()
+    public void CheckQuote_CancelLogsAndCloses()
     {
+        StandIn.Open();
         var dlg = new CheckQuoteDialog();
         dlg.Show();
         Ui.Click(dlg, "Cancel");
         Assert.True(dlg.IsDisposed);
+        Assert.Equal(new[] { "Check Quotes", "Cancel", "Cancel" }, StandIn.LastLog);
     }
 
     [Fact]

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 /// </summary>
 static class Ui
 {
-    public static void Answer(Func<Form, bool> which, Action<Form> act)
+    public static Timer Answer(Func<Form, bool> which, Action<Form> act)
     {
         var timer = new Timer { Interval = 20 };
         timer.Tick += (s, e) =>
@@ -20,6 +20,7 @@ static class Ui
             act(form);
         };
         timer.Start();
+        return timer;
     }
 
     public static T Find<T>(Control parent, string name) where T : Control

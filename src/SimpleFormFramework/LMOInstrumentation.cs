@@ -26,6 +26,12 @@ namespace SimpleFormFramework
         /// call succeeds.
         /// </summary>
         private static int logId = 1;
+        /// <summary>
+        /// True while getLMOObject looks the add-in up. A failed lookup is reported through
+        /// PhoneHQ, which comes back to getLMOObject; no second lookup starts then, so the report
+        /// is tried once and the caller gets null.
+        /// </summary>
+        private static bool lookingUp = false;
 
         public LMOInstrumentation(Microsoft.Office.Interop.Word.Application app)
         {
@@ -87,8 +93,12 @@ namespace SimpleFormFramework
                 }
                 // Looked up once through whatever document is active at the time, then reused for
                 // the life of the process.
-                if (lmoObject == null)
-                    lmoObject = Utilities.getAddInObject(wdApp.ActiveDocument);
+                if (lmoObject == null && !lookingUp)
+                {
+                    lookingUp = true;
+                    try { lmoObject = Utilities.getAddInObject(wdApp.ActiveDocument); }
+                    finally { lookingUp = false; }
+                }
             }
             catch
             {
