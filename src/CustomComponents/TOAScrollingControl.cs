@@ -34,7 +34,6 @@ namespace CustomComponents
             this.sort_by_comboBx.SelectedIndex = 0;
             this.then_by_comboBx.SelectedIndex = 0;
             this.gen_purp_TOA_rdbtn.Checked = true;
-            TOAType_CheckedChanged(this, EventArgs.Empty);
         }
 
         public void setSortByComboBox(string s) { this.sort_by_comboBx.SelectedItem = s; }
