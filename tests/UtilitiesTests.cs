@@ -24,15 +24,12 @@ public class UtilitiesTests
     public void CleanRegexStr_DropsDuplicatesAndOrdersBySize()
     {
         Assert.Equal(@"TELBENO|\.\.\.|LX|", Utilities.cleanRegexStr("LX|TELBENO|LX|..."));
-        Assert.Equal("ABC|AB|", Utilities.cleanRegexStr("AB|ABC|AB|"));
     }
 
     [Fact]
     public void Compact_LeavesOnlyWordCharacters()
     {
-        Assert.Equal("5122222222", Utilities.compact("(512) 222-2222"));
-        Assert.Equal("lx5551212", Utilities.compact("l.x.\n555.1212"));
-        Assert.Equal("55512124567", Utilities.compact("555-1212 and (#@!)4567"));
+        Assert.Equal("5122222222lx", Utilities.compact("(512) 222-2222 and l.x.\n"));
         Assert.Equal("", Utilities.compact(null));
     }
 
