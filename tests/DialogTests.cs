@@ -118,12 +118,16 @@ public class DialogTests
         Assert.False(dlg.btnNext.Enabled || dlg.btnChange.Enabled || dlg.originalQuote_txtBx.Enabled);
         Assert.True(Ui.Find<Button>(dlg, "btnCancel").Enabled);
         Assert.Equal(next.Y + dlg.exclamation_img_panel.Bottom + 26, dlg.btnNext.Location.Y);
+        // Restart stays in the right-hand column when the locked dialog is widened.
+        Point restart = dlg.restartBtn.Location;
+        Ui.ResizeTo(dlg, dlg.Width + 40, dlg.Height);
+        Assert.Equal(restart + new Size(40, 0), dlg.restartBtn.Location);
 
         var resized = new CheckQuoteDialog();
         Size quote = resized.originalQuote_txtBx.Size;
         Point altered = resized.alteredText_txtBx.Location, getDoc = resized.btnGetDocument.Location;
         Ui.ResizeTo(resized, resized.Width + 40, resized.Height + 7);
-        Assert.Equal(quote + new Size(40, 3), resized.originalQuote_txtBx.Size);
+        Assert.Equal(quote + new Size(40, 4), resized.originalQuote_txtBx.Size);
         Assert.Equal(altered + new Size(0, 4), resized.alteredText_txtBx.Location);
         Assert.Equal(getDoc + new Size(40, 4), resized.btnGetDocument.Location);
 

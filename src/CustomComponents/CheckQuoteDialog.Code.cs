@@ -57,10 +57,9 @@ namespace CustomComponents
 			// triggers a relayout.
 			if (h_diff == 0 && w_diff == 0) return;
 
-			System.Drawing.Size size_addition = this.Size - this.previous_size;
 			// The two text boxes and the list share the extra height, each taking half. The list
 			// sits over the lower box, so both grow the same.
-			size_addition = new System.Drawing.Size(size_addition.Width, size_addition.Height/2);
+			System.Drawing.Size size_addition = new System.Drawing.Size(w_diff, h_diff/2);
 			this.alteredText_txtBx.Size = this.alteredText_txtBx.Size + size_addition;
 			this.originalQuote_txtBx.Size = this.originalQuote_txtBx.Size + size_addition;
 			this.lstBx_suggestions.Size = this.lstBx_suggestions.Size + size_addition;
@@ -88,7 +87,7 @@ namespace CustomComponents
 					// upper box, which grew by that same half.
 					c.Location = new System.Drawing.Point(c.Location.X, c.Location.Y + h_diff/2);
 				}
-				if (c.Equals(this.btnNext))
+				if (c.Equals(this.btnNext) || c.Equals(this.restartBtn))
 				{
 					c.Location = new System.Drawing.Point(c.Location.X + w_diff, c.Location.Y);
 				}
@@ -97,8 +96,9 @@ namespace CustomComponents
 					c.Location = new System.Drawing.Point(c.Location.X + w_diff, c.Location.Y + h_diff/2);
 				}
 			}
-			// Must run last, or the next resize would apply this change a second time.
-			this.previous_size = this.Size;
+			// Must run last, or the next resize would apply this change a second time. It adds the
+			// rounded change, so a pixel left over from rounding is carried into the next resize.
+			this.previous_size += new System.Drawing.Size(w_diff, h_diff);
 		}
 
 		public void setTitleStartNumberAndMaxAmount(int start, int max) { this.currNumber = start; this.maxNum = max; this.updateTitleAndQuotationLabel(); }

@@ -16,6 +16,7 @@ namespace CustomComponents
             // gets 1 only from Continue.
             Button_id = 0;
             message_box.ShowDialog();
+            message_box.Dispose();
 
             return Button_id;
         }

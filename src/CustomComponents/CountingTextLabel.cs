@@ -48,7 +48,7 @@ namespace CustomComponents
             Point location = new Point(0, 0);
             Font nextFont = this.Font;
             Size textSize;
-            // A new bold Font is created on every paint and never disposed.
+            // A new bold Font is created on every paint and disposed at its end.
             Font boldFont = new Font(nextFont, FontStyle.Bold);
 
             string[] text = { currentObjectBeingCounted, currentNumber.ToString(), "of", totalAmount.ToString() };
@@ -73,6 +73,7 @@ namespace CustomComponents
             
             TextRenderer.DrawText(e.Graphics, text[2], nextFont, textLocation, this.ForeColor);
             TextRenderer.DrawText(e.Graphics, text[3], boldFont, numberLocation, this.ForeColor);
+            boldFont.Dispose();
         }
 
         public void set_initial_values(string things_to_be_counted, int current_number, int total_number)

@@ -62,7 +62,7 @@ namespace CustomComponents
                 // anywhere in the text does.
                 if (tempString.IndexOf("Valid") != -1)
                 {
-                    e.Graphics.DrawString((string)this.Items[e.Index], this.Font, new SolidBrush(Color.Green), new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
+                    e.Graphics.DrawString((string)this.Items[e.Index], this.Font, Brushes.Green, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
                 }
                 else
                 {
@@ -71,6 +71,8 @@ namespace CustomComponents
             }
 
             e.DrawFocusRectangle();
+            selectedColor.Dispose();
+            notSelectedColor.Dispose();
         }
 
         void WrappingListBox_MeasureItem(object sender, MeasureItemEventArgs e)
