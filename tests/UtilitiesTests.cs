@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Text.RegularExpressions;
 using Microsoft.Win32;
 using SimpleFormFramework;
 using Xunit;
@@ -10,20 +11,22 @@ public class UtilitiesTests
     public void BuildRegexString_LongestFirstDotsEscapedOrOptional()
     {
         var keys = new Dictionary<string, int> { { "TELBENO", 5 }, { "LX", 2 }, { "555-1212", 8 }, { "!@#$", 4 } };
-        Assert.Equal("555-1212|TELBENO|!@#$|LX|", Utilities.buildRegexString(keys, 8));
+        Assert.Equal("555-1212|TELBENO|!@#$|LX", Utilities.buildRegexString(keys, 8));
+        // No empty alternative: text holding none of the keys does not match.
+        Assert.False(Regex.Match("no key here", Utilities.buildRegexString(keys, 8)).Success);
         // Sizes of 0 or above max_len are left out.
-        Assert.Equal("LX|", Utilities.buildRegexString(new Dictionary<string, int> { { "LX", 2 }, { "", 0 }, { "LONGER", 6 } }, 5));
+        Assert.Equal("LX", Utilities.buildRegexString(new Dictionary<string, int> { { "LX", 2 }, { "", 0 }, { "LONGER", 6 } }, 5));
 
         var dotted = new Dictionary<string, int> { { "L.X.", 4 } };
-        Assert.Equal(@"L\.X\.|", Utilities.buildRegexString(dotted, 4));
-        Assert.Equal(@"L\.?X\.?|", Utilities.buildRegexString(dotted, 4, true));
+        Assert.Equal(@"L\.X\.", Utilities.buildRegexString(dotted, 4));
+        Assert.Equal(@"L\.?X\.?", Utilities.buildRegexString(dotted, 4, true));
         Assert.Matches("^(" + Utilities.buildRegexString(dotted, 4, true) + ")$", "LX");
     }
 
     [Fact]
     public void CleanRegexStr_DropsDuplicatesAndOrdersBySize()
     {
-        Assert.Equal(@"TELBENO|\.\.\.|LX|", Utilities.cleanRegexStr("LX|TELBENO|LX|..."));
+        Assert.Equal(@"TELBENO|\.\.\.|LX", Utilities.cleanRegexStr("LX|TELBENO|LX|..."));
     }
 
     [Fact]

@@ -66,11 +66,13 @@ namespace SimpleFormFramework
                 SendTelbenoInstrumentationData("Requesting Rule File Data", "Calling Telbeno", "");
                 lmo_data = lmoObject.Object.GetRuleFileData();
                 SendTelbenoInstrumentationData("Received Rule File Data", "Returned from Telbeno", "");
-                StreamWriter swData = new StreamWriter(path + "\\xyzzy.xml");
-                swData.WriteLine("<DLS_Citrus_Data>");
-                swData.Write(lmo_data);
-                swData.WriteLine("</DLS_Citrus_Data>");
-                swData.Close();
+                using (StreamWriter swData = new StreamWriter(path + "\\xyzzy.xml"))
+                {
+                    swData.WriteLine("<DLS_Citrus_Data>");
+                    swData.Write(lmo_data);
+                    swData.WriteLine("</DLS_Citrus_Data>");
+                    swData.Close();
+                }
                 SendTelbenoInstrumentationData("Leaving GetRuleFileData", "Exit", "");
             }
             catch (Exception ex)
@@ -200,14 +202,17 @@ namespace SimpleFormFramework
             Process[] procs = Process.GetProcessesByName("WINWORD");
             long memused = 0;
             memused = procs[0].PrivateMemorySize64;
+            foreach (Process proc in procs) proc.Dispose();
 
             if (!fileInfo.Exists)
                 Directory.CreateDirectory(path);
 
-            StreamWriter swData = new StreamWriter(path + "\\timingData.txt", true);
-            swData.WriteLine(category + "|" + string.Format("{0:00}:{1:00}:{2:00}.{3:000}::{4}",
-                                                           dt.Hour, dt.Minute, dt.Second, dt.Millisecond, memused));
-            swData.Close();
+            using (StreamWriter swData = new StreamWriter(path + "\\timingData.txt", true))
+            {
+                swData.WriteLine(category + "|" + string.Format("{0:00}:{1:00}:{2:00}.{3:000}::{4}",
+                                                               dt.Hour, dt.Minute, dt.Second, dt.Millisecond, memused));
+                swData.Close();
+            }
         }
         #endregion
 

@@ -53,6 +53,7 @@ namespace SimpleFormFramework
                 {
                     SimpleTextSpinner tmpSpinPosition = new SimpleTextSpinner();
                     tmpSpinPosition.findCenterForSts();
+                    tmpSpinPosition.Dispose();
                     SimpleTextSpinner.showSimpleTextSpinner(SimpleTextSpinner.TextForLabel.UpdatingToa);
                                        
                     // Lets the spinner paint before the blocking macro call holds up the UI
@@ -62,12 +63,22 @@ namespace SimpleFormFramework
                     object oMissing = System.Reflection.Missing.Value;
 
                     // Application.Run takes the macro name plus thirty optional arguments, all
-                    // passed as Missing here.
-                    wdApp.Application.ActiveDocument.Application.Run("Citrus.thisDocument.UpdateTOA",
-                        ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
-                        ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
-                        ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
-                        ref oMissing, ref oMissing, ref oMissing);
+                    // passed as Missing here. A failing macro closes the spinner and clears the
+                    // flag before its error goes on to the caller.
+                    try
+                    {
+                        wdApp.Application.ActiveDocument.Application.Run("Citrus.thisDocument.UpdateTOA",
+                            ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
+                            ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
+                            ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
+                            ref oMissing, ref oMissing, ref oMissing);
+                    }
+                    catch
+                    {
+                        SimpleTextSpinner.closeSimpleTextSpinner();
+                        performingInsertTOA = false;
+                        throw;
+                    }
                     SimpleTextSpinner.closeSimpleTextSpinner();
                     // The update may have moved the view, so the selection returns to the table.
                     scrollToTOA();
@@ -133,12 +144,22 @@ namespace SimpleFormFramework
 
                 SimpleTextSpinner tmpSpinPosition = new SimpleTextSpinner();
                 tmpSpinPosition.findCenterForSts();
+                tmpSpinPosition.Dispose();
                 SimpleTextSpinner.showSimpleTextSpinner(SimpleTextSpinner.TextForLabel.InsertingToa);                
                 System.Windows.Forms.Application.DoEvents();
                 
                 // Late-bound Run call that passes the three chosen options to the UpdateTOA_LMO
                 // macro.
-                wdApp.GetType().InvokeMember("Run", System.Reflection.BindingFlags.InvokeMethod, null, wdApp, new object[] { "UpdateTOA_LMO", param1, param2, param3 });
+                try
+                {
+                    wdApp.GetType().InvokeMember("Run", System.Reflection.BindingFlags.InvokeMethod, null, wdApp, new object[] { "UpdateTOA_LMO", param1, param2, param3 });
+                }
+                catch
+                {
+                    SimpleTextSpinner.closeSimpleTextSpinner();
+                    performingInsertTOA = false;
+                    throw;
+                }
                 SimpleTextSpinner.closeSimpleTextSpinner();
                 scrollToTOA();
             }

@@ -56,6 +56,10 @@ namespace SimpleFormFramework
                 new PhoneHQ("Error reading registry for LMOAddInName", exc.GetType().ToString ());
                 return "Telbeno";
             }
+            finally
+            {
+                addinKey.Close();
+            }
 
         }
 
@@ -64,7 +68,7 @@ namespace SimpleFormFramework
         /// sorted by size of the key
         /// example
         /// "TELBENO"=>5, "LX"=>2, "555-1212"=>8, "!@#$"=>4
-        /// results in string:   555-1212|TELBENO|!@#$|LX|
+        /// results in string:   555-1212|TELBENO|!@#$|LX
         /// builds a string for you to use in Regex.Match function
         /// </summary>
         /// <param name="tlkup">keys, sizes</param>
@@ -83,9 +87,9 @@ namespace SimpleFormFramework
                 {
                     if (tlkup[s] == i)
                     {
-                        // Every key, including the last, is followed by "|", so the result always
-                        // ends with a separator.
-                        regexStr += s + "|";
+                        // Keys are separated by "|", with none after the last: an empty
+                        // alternative would match anywhere.
+                        regexStr += (regexStr.Length > 0 ? "|" : "") + s;
                     }
                 }
             }
@@ -107,7 +111,7 @@ namespace SimpleFormFramework
         /// and orders the keys by size
         /// example
         /// "LX|TELBENO|LX|..."
-        /// results in string:   TELBENO|\.\.\.|LX|
+        /// results in string:   TELBENO|\.\.\.|LX
         /// builds a string for you to use in Regex.Match function
         /// </summary>
         /// <param name="str">repeated string</param>
@@ -115,8 +119,8 @@ namespace SimpleFormFramework
         {
             string buildRegexStr = "";
             Dictionary<string, int> dict = new Dictionary<string, int>();
-            // A trailing "|", as buildRegexString produces, yields an empty entry here. Its length
-            // is 0, so buildRegexString drops it.
+            // A trailing "|" yields an empty entry here. Its length is 0, so buildRegexString
+            // drops it.
             string[] strArr = str.Split('|');
             int max_len = 0; // 1,2,3 ...
 
