@@ -47,15 +47,12 @@ namespace CustomComponents
 
             Point location = new Point(0, 0);
             Font nextFont = this.Font;
-            Size textSize;
             // A new bold Font is created on every paint and disposed at its end.
             Font boldFont = new Font(nextFont, FontStyle.Bold);
 
             string[] text = { currentObjectBeingCounted, currentNumber.ToString(), "of", totalAmount.ToString() };
             Size numberSize = TextRenderer.MeasureText(text[1], boldFont);
             Size nextSize = TextRenderer.MeasureText(text[0], nextFont);
-            // textSize accumulates a total size but nothing uses it for drawing.
-            textSize = numberSize + nextSize;
 
             Rectangle textLocation = new Rectangle(location,nextSize);
             Rectangle numberLocation = new Rectangle(textLocation.Right, textLocation.Top, numberSize.Width, numberSize.Height);
@@ -69,8 +66,6 @@ namespace CustomComponents
             textLocation = new Rectangle(numberLocation.Right, numberLocation.Top, nextSize.Width, nextSize.Height);
             numberLocation = new Rectangle(textLocation.Right, textLocation.Top, numberSize.Width, numberSize.Height);
 
-            textSize = textSize + numberSize + nextSize;
-            
             TextRenderer.DrawText(e.Graphics, text[2], nextFont, textLocation, this.ForeColor);
             TextRenderer.DrawText(e.Graphics, text[3], boldFont, numberLocation, this.ForeColor);
             boldFont.Dispose();

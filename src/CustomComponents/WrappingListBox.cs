@@ -40,7 +40,6 @@ namespace CustomComponents
         void WrappingListBox_DrawItem(object sender, DrawItemEventArgs e)
         {
             e.DrawBackground();
-            Brush brush;
             SolidBrush selectedColor = new SolidBrush(Color.Black);
             SolidBrush notSelectedColor = new SolidBrush(Color.FromArgb(255, 83, 145, 205));
 
@@ -51,7 +50,6 @@ namespace CustomComponents
                 selectedColor.Color = Color.FromArgb(255, 255, 255, 255);
                 e.Graphics.FillRectangle(notSelectedColor, e.Bounds);
             }
-            brush = selectedColor;
 
             if (e.Index >= 0 && e.Index < this.Items.Count)
             {
@@ -62,11 +60,11 @@ namespace CustomComponents
                 // anywhere in the text does.
                 if (tempString.IndexOf("Valid") != -1)
                 {
-                    e.Graphics.DrawString((string)this.Items[e.Index], this.Font, Brushes.Green, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
+                    e.Graphics.DrawString(tempString, this.Font, Brushes.Green, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
                 }
                 else
                 {
-                    e.Graphics.DrawString((string)this.Items[e.Index], this.Font, brush, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
+                    e.Graphics.DrawString(tempString, this.Font, selectedColor, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
                 }
             }
 

@@ -200,8 +200,7 @@ namespace SimpleFormFramework
             FileInfo fileInfo = new FileInfo(path);
 
             Process[] procs = Process.GetProcessesByName("WINWORD");
-            long memused = 0;
-            memused = procs[0].PrivateMemorySize64;
+            long memused = procs[0].PrivateMemorySize64;
             foreach (Process proc in procs) proc.Dispose();
 
             if (!fileInfo.Exists)

@@ -272,7 +272,7 @@ namespace SimpleFormFramework
             {
                 // Late-bound Application.Run calls the document macro by name and passes the type
                 // and both keys as its arguments.
-                wdApp.GetType().InvokeMember("Run", System.Reflection.BindingFlags.Default | System.Reflection.BindingFlags.InvokeMethod, null, wdApp, new object[] { "UpdateTOA_LMO", select_type, first_key, second_key });
+                wdApp.GetType().InvokeMember("Run", System.Reflection.BindingFlags.InvokeMethod, null, wdApp, new object[] { "UpdateTOA_LMO", select_type, first_key, second_key });
 
                 // Skipped display: the macro has already run and the preferences are returned
                 // unchanged.

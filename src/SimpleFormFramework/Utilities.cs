@@ -18,11 +18,8 @@ namespace SimpleFormFramework
         {
             try
             {
-                object oAddinName = getAddInName();
-
-                object index = oAddinName;
-                // The COM Item call takes its index by ref as an object, hence the boxed copy of
-                // the name.
+                // The COM Item call takes its index by ref as an object, hence the boxed name.
+                object index = getAddInName();
                 return oDoc.Application.COMAddIns.Item(ref index);
             }
             catch (Exception exc)
@@ -117,7 +114,6 @@ namespace SimpleFormFramework
         /// <param name="str">repeated string</param>
         public static String cleanRegexStr(String str)
         {
-            string buildRegexStr = "";
             Dictionary<string, int> dict = new Dictionary<string, int>();
             // A trailing "|" yields an empty entry here. Its length is 0, so buildRegexString
             // drops it.
@@ -136,8 +132,7 @@ namespace SimpleFormFramework
                 }
             }
             // Dots are always escaped here, so "..." becomes "\.\.\.", as in the summary example.
-            buildRegexStr = Utilities.buildRegexString(dict, max_len, false);
-            return buildRegexStr;
+            return Utilities.buildRegexString(dict, max_len, false);
         }
 
 
