@@ -40,15 +40,15 @@ namespace CustomComponents
         void WrappingListBox_DrawItem(object sender, DrawItemEventArgs e)
         {
             e.DrawBackground();
-            SolidBrush selectedColor = new SolidBrush(Color.Black);
-            SolidBrush notSelectedColor = new SolidBrush(Color.FromArgb(255, 83, 145, 205));
+            SolidBrush textBrush = new SolidBrush(Color.Black);
+            SolidBrush selectionBrush = new SolidBrush(Color.FromArgb(255, 83, 145, 205));
 
             // Checks the state by its string form, so any flag whose name contains "Selected"
             // matches.
             if (e.State.ToString().Contains("Selected"))
             {
-                selectedColor.Color = Color.FromArgb(255, 255, 255, 255);
-                e.Graphics.FillRectangle(notSelectedColor, e.Bounds);
+                textBrush.Color = Color.White;
+                e.Graphics.FillRectangle(selectionBrush, e.Bounds);
             }
 
             if (e.Index >= 0 && e.Index < this.Items.Count)
@@ -64,13 +64,13 @@ namespace CustomComponents
                 }
                 else
                 {
-                    e.Graphics.DrawString(tempString, this.Font, selectedColor, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
+                    e.Graphics.DrawString(tempString, this.Font, textBrush, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
                 }
             }
 
             e.DrawFocusRectangle();
-            selectedColor.Dispose();
-            notSelectedColor.Dispose();
+            textBrush.Dispose();
+            selectionBrush.Dispose();
         }
 
         void WrappingListBox_MeasureItem(object sender, MeasureItemEventArgs e)

@@ -9,8 +9,6 @@ using System.Windows.Forms;
 
 using w = Microsoft.Office.Interop.Word;
 
-using ExData = System.Runtime.InteropServices.ExternalException;
-
 namespace SimpleFormFramework
 {
     /// <summary>

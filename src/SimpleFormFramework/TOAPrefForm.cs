@@ -176,8 +176,8 @@ namespace SimpleFormFramework
         {
 	        object name = "CITRUS_TOA";
 	        object wdGoToBookmark = WdGoToItem.wdGoToBookmark;
-	        object misDum = System.Reflection.Missing.Value;
-	        wdApp.Application.Selection.GoTo(ref wdGoToBookmark, ref misDum, ref misDum, ref name);
+	        object oMissing = System.Reflection.Missing.Value;
+	        wdApp.Application.Selection.GoTo(ref wdGoToBookmark, ref oMissing, ref oMissing, ref name);
 	        // Setting End equal to Start turns the selection into an insertion point.
 	        wdApp.Application.Selection.End = wdApp.Application.Selection.Start;
         }

@@ -173,7 +173,7 @@ namespace SimpleFormFramework
             // missing tag or any other value keeps it visible.
             bool do_display = true; 
             String select_type = "General";
-            string s_and_t_select_str = "";
+            string sort_by_select_str = "";
             string then_by_select_str = "";
             if (a_match.Success)
             {
@@ -192,9 +192,9 @@ namespace SimpleFormFramework
             a_match = sort_by_select.Match(TOAPref);
             if (a_match.Success)
             {
-                s_and_t_select_str = a_match.Result("$1");
+                sort_by_select_str = a_match.Result("$1");
                 // now set state of combo box
-                the_scrolling_control.setSortByComboBox(s_and_t_select_str);
+                the_scrolling_control.setSortByComboBox(sort_by_select_str);
 
             }
             a_match = then_by_select.Match(TOAPref);
@@ -263,7 +263,7 @@ namespace SimpleFormFramework
             else
             {
                 // These are empty strings when the stored sort tags were missing.
-                first_key = s_and_t_select_str;
+                first_key = sort_by_select_str;
                 second_key = then_by_select_str;
             }
 
